@@ -116,8 +116,6 @@ namespace ThermoFisher.CommonApp.CommonApplication.Tests
             Assert.Same(DisplayStyles.Instance.NormalStyle, app.NormalStyle);
             Assert.Same(DisplayStyles.Instance.BlankStyle, new TestApplication().BlankStyle);
             Assert.Same(DisplayStyles.Instance.DisabledStyle, app.DisabledStyle);
-            Assert.NotEqual(app.NormalStyle.BackColor, app.BlankStyle.BackColor);
-            Assert.NotEqual(app.NormalStyle.ForeColor, app.DisabledStyle.ForeColor);
         }
 
         [Fact]

@@ -28,19 +28,13 @@ namespace ThermoFisher.CommonApp.CoreData
 
         public string BatchPath(BatchLocation location)
         {
-            lock (_batchPaths)
-            {
-                string path;
-                return _batchPaths.TryGetValue(location, out path) ? path : string.Empty;
-            }
+            string path;
+            return _batchPaths.TryGetValue(location, out path) ? path : string.Empty;
         }
 
         public void SetBatchPath(BatchLocation location, string path)
         {
-            lock (_batchPaths)
-            {
-                _batchPaths[location] = path;
-            }
+            _batchPaths[location] = path;
         }
     }
 }
