@@ -145,6 +145,26 @@ namespace ThermoFisher.CommonApp.CommonApplication.Tests
         [Fact]
         public void ToxFinderTransientSettingsIsOneObjectThatKeepsItsValues()
         {
+            // Threads that read Instance first at the same moment all get one object.
+            var instanceField = typeof(ToxFinderTransientSettings).GetField("_instance",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            for (var trial = 0; trial < 200; trial++)
+            {
+                instanceField.SetValue(null, null);
+                var seen = new ToxFinderTransientSettings[8];
+                var start = new System.Threading.Barrier(seen.Length);
+                var threads = new System.Threading.Thread[seen.Length];
+                for (var i = 0; i < seen.Length; i++)
+                {
+                    var index = i;
+                    threads[i] = new System.Threading.Thread(() => { start.SignalAndWait(); seen[index] = ToxFinderTransientSettings.Instance; });
+                    threads[i].Start();
+                }
+                foreach (var thread in threads)
+                    thread.Join();
+                Assert.All(seen, instance => Assert.Same(seen[0], instance));
+            }
+
             var cdb = new TestCdb();
             ToxFinderTransientSettings.Instance.ExperimentType = ExperimentType.Screening;
             ToxFinderTransientSettings.Instance.CurrentCdb = cdb;

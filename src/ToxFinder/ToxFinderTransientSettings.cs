@@ -31,7 +31,7 @@ namespace ThermoFisher.CommonApp.CommonApplication.ToxFinder
         /// <summary>
         /// Created on first access, and later accesses return that same object.
         /// </summary>
-        public static ToxFinderTransientSettings Instance { get { return _instance ?? (_instance = new ToxFinderTransientSettings()); } }
+        public static ToxFinderTransientSettings Instance { get { return LazyInitializer.EnsureInitialized(ref _instance, () => new ToxFinderTransientSettings()); } }
         public ExperimentType ExperimentType
         {
             get
