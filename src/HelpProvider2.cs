@@ -143,38 +143,38 @@ namespace ThermoFisher.CommonApp.CommonApplication
          helpImages.Images.AddStrip(helpBitmap);
 
          helpProviderToolBar.Cursor = System.Windows.Forms.Cursors.Hand;
-         ToolStripButton tttsb = null; 
+         ToolStripButton toolStripButton = null; 
 
-         tttsb = new ToolStripButton(helpImages.Images[0]);
-         tttsb.ToolTipText = Resources.BackText;
-         tttsb.Click += new EventHandler(NavigateBack);                  
-         helpProviderToolBar.Items.Add(tttsb);
+         toolStripButton = new ToolStripButton(helpImages.Images[0]);
+         toolStripButton.ToolTipText = Resources.BackText;
+         toolStripButton.Click += new EventHandler(NavigateBack);                  
+         helpProviderToolBar.Items.Add(toolStripButton);
 
-         tttsb = new ToolStripButton(helpImages.Images[1]);
-         tttsb.ToolTipText = Resources.ForwardText;
-         tttsb.Click += new EventHandler(NavigateForward);  
-         helpProviderToolBar.Items.Add(tttsb);
+         toolStripButton = new ToolStripButton(helpImages.Images[1]);
+         toolStripButton.ToolTipText = Resources.ForwardText;
+         toolStripButton.Click += new EventHandler(NavigateForward);  
+         helpProviderToolBar.Items.Add(toolStripButton);
 
          ToolStripSeparator tseparator = new ToolStripSeparator();
          helpProviderToolBar.Items.Add(tseparator);
 
-         tttsb = new ToolStripButton(helpImages.Images[4]);
-         tttsb.ToolTipText = Resources.HomeText;
-         tttsb.Click  +=new EventHandler(NavigateHome);
-         helpProviderToolBar.Items.Add(tttsb);
+         toolStripButton = new ToolStripButton(helpImages.Images[4]);
+         toolStripButton.ToolTipText = Resources.HomeText;
+         toolStripButton.Click  +=new EventHandler(NavigateHome);
+         helpProviderToolBar.Items.Add(toolStripButton);
 
-         tttsb = new ToolStripButton(helpImages.Images[5]);
-         tttsb.ToolTipText = Resources.SearchText;
-         tttsb.Click  +=new EventHandler(ShowSearchPage);
-         helpProviderToolBar.Items.Add(tttsb);
+         toolStripButton = new ToolStripButton(helpImages.Images[5]);
+         toolStripButton.ToolTipText = Resources.SearchText;
+         toolStripButton.Click  +=new EventHandler(ShowSearchPage);
+         helpProviderToolBar.Items.Add(toolStripButton);
 
          tseparator = new ToolStripSeparator();
          helpProviderToolBar.Items.Add(tseparator);
 
-         tttsb = new ToolStripButton(helpImages.Images[7]);
-         tttsb.ToolTipText = Resources.PrintText;
-         tttsb.Click  +=new EventHandler(PrintPage);
-         helpProviderToolBar.Items.Add(tttsb);
+         toolStripButton = new ToolStripButton(helpImages.Images[7]);
+         toolStripButton.ToolTipText = Resources.PrintText;
+         toolStripButton.Click  +=new EventHandler(PrintPage);
+         helpProviderToolBar.Items.Add(toolStripButton);
 
          this.Refresh();
       }
