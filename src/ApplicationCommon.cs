@@ -11,7 +11,6 @@ using Thermo.Sherpa.UI;
 using ThermoFisher.CommonApp.CoreData;
 using Thermo.Sherpa.Common.CoreData;
 using Thermo.Sherpa.Common.Interfaces;
-using SysFile = System.IO.File;
 
 namespace ThermoFisher.CommonApp.CommonApplication
 {
@@ -369,7 +368,7 @@ namespace ThermoFisher.CommonApp.CommonApplication
                 string assemblyLocation = this.GetType().Assembly.Location;
                 // This is the file creation time of the assembly on disk, so copying or
                 // reinstalling the file changes the reported date.
-                return SysFile.GetCreationTime(assemblyLocation);
+                return File.GetCreationTime(assemblyLocation);
             }
         }
 
@@ -433,8 +432,7 @@ namespace ThermoFisher.CommonApp.CommonApplication
         {
             get
             {
-                string result = this.GetType().Assembly.Location;
-                return result;
+                return this.GetType().Assembly.Location;
             }
         }
 

@@ -31,12 +31,12 @@ namespace ThermoFisher.CommonApp.CommonApplication.Tests
         [Fact]
         public void NewApplicationsShareTheProcessKeyAndTheLastIsRunning()
         {
-            ICommonApplication first = new TestApplication();
+            TestApplication first = new TestApplication();
             TestApplication second = new TestApplication();
 
             Assert.Equal(NotificationApplicationEvents.Instance.UniqueKey, second.UniqueKey);
             Assert.Equal(36, second.UniqueKey.Length);
-            Assert.Equal(((TestApplication)first).UniqueKey, second.UniqueKey);
+            Assert.Equal(first.UniqueKey, second.UniqueKey);
             Assert.Same(second, ApplicationCommon.RunningApp);
         }
 
